@@ -1,0 +1,48 @@
+// Stand-in for Unity's engine (UnityEngine), which is not rebuilt here: scene objects.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class GameObject : Object
+	{
+		// The loaded scene's objects, in the order they were made; the host clears it to load another.
+		internal static readonly List<GameObject> loaded = new List<GameObject>();
+		internal readonly List<Component> components = new List<Component>();
+
+		public GameObject(string name)
+		{
+			this.name = name;
+			loaded.Add(this);
+		}
+
+		public static GameObject Find(string name)
+		{
+			return loaded.Find(o => o.name == name);
+		}
+
+		public Component AddComponent(Type type)
+		{
+			var c = (Component)Activator.CreateInstance(type);
+			c.gameObject = this;
+			c.name = name;
+			components.Add(c);
+			return c;
+		}
+
+		public Component GetComponent(Type type)
+		{
+			return components.Find(type.IsInstanceOfType);
+		}
+
+		public T GetComponent<T>() where T : Component
+		{
+			return (T)GetComponent(typeof(T));
+		}
+
+		public AudioSource audio
+		{
+			get { return GetComponent<AudioSource>(); }
+		}
+	}
+}
