@@ -10,10 +10,10 @@ namespace UnityEngine
 		internal static string levelToLoad;
 		internal static bool quitting;
 
-		// As Unity: the scene is replaced at the end of the frame.
+		// As Unity: the scene is replaced at the end of the frame. A missing name asks for no scene that exists.
 		public static void LoadLevel(string name)
 		{
-			levelToLoad = name;
+			levelToLoad = name ?? "";
 		}
 
 		public static void Quit()
