@@ -411,6 +411,7 @@ public class iGUICode_Game2_1 : MonoBehaviour
 		// this throws.
 		while(GameObject.Find("Sound1").audio.isPlaying)
 			yield return null;
+		iGUICode_Faselah1.WhatNext = "001_Games";
 		Application.LoadLevel("Faselah1");
 	}
 	
@@ -419,6 +420,6 @@ public class iGUICode_Game2_1 : MonoBehaviour
 	/// </summary>
 	public void image13_Click (iGUIImage  caller)
 	{
-		Application.LoadLevel("001 Games");
+		Application.LoadLevel("001_Games");
 	}
 }

@@ -316,9 +316,7 @@ public class iGUICode_Game2_1_2 : MonoBehaviour
 
     public void image13_Click(iGUI.iGUIImage caller)
     {
-        // This loads "001 Games" with a space, while Escape and the return button load
-        // "001_Games".
-        Application.LoadLevel("001 Games");
+        Application.LoadLevel("001_Games");
     }
 
     public void ayaha3_Click(iGUI.iGUIImage caller)

@@ -526,12 +526,11 @@ public class iGUICode_Game2_1_3 : MonoBehaviour {
 		Application.LoadLevel("Game2_1_4");
 	}
 	/// <summary>
-	/// This button loads "001 Games", with a space. The Escape key and imgreturn load "001_Games",
-	/// with an underscore.
+	/// This button loads "001_Games", as the Escape key and imgreturn do.
 	/// </summary>
 	public virtual void image13_Click(iGUIImage caller) {
-		//[DO] Application.LoadLevel("001 Games")
-		Application.LoadLevel("001 Games");
+		//[DO] Application.LoadLevel("001_Games")
+		Application.LoadLevel("001_Games");
 	}
 	public virtual void ayaha3_Click(iGUIImage caller) {
 	}

@@ -391,7 +391,7 @@ public class iGUICode_Game2_1_4 : UnityEngine.MonoBehaviour
 
     public virtual void image13_Click(iGUIImage caller)
     {
-        UnityEngine.Application.LoadLevel("001 Games");
+        UnityEngine.Application.LoadLevel("001_Games");
         return;
     }
 
