@@ -204,35 +204,35 @@ public class iGUICode_Game3_2_3 : MonoBehaviour {
 				// 200. The parts keep their spacing because every part is shifted by the same
 				// amount.
 				to1 = new Vector2(screenWidth*-1+aya1.rect.x+screenWidth-flag1.rect.right, aya1.rect.y);
-				aya1.positionTo(to1, from1, 0, d-1);
+				aya1.positionTo(from1, to1, 0, d-1);
 				from1 = new Vector2(flag1.rect.x, flag1.rect.y);
 				to1 = new Vector2(screenWidth*-1+flag1.rect.x+screenWidth-flag1.rect.right, flag1.rect.y);
-				flag1.positionTo(to1, from1, 0, d-1);
+				flag1.positionTo(from1, to1, 0, d-1);
 				from1 = new Vector2(air1.rect.x, air1.rect.y);
 				to1 = new Vector2(screenWidth*-1+air1.rect.x+screenWidth-flag1.rect.right, air1.rect.y);
-				air1.positionTo(to1, from1, 0, d-1);
+				air1.positionTo(from1, to1, 0, d-1);
 			}
 			if (TrueAns == 2){
 				from1 = new Vector2(aya2.rect.x, aya2.rect.y);
 				to1 = new Vector2(screenWidth*-1+aya2.rect.x+screenWidth-flag1.rect.right, aya2.rect.y);
-				aya2.positionTo(to1, from1, 0, d-1);
+				aya2.positionTo(from1, to1, 0, d-1);
 				from1 = new Vector2(flag2.rect.x, flag2.rect.y);
 				to1 = new Vector2(screenWidth*-1+flag2.rect.x+screenWidth-flag1.rect.right, flag2.rect.y);
-				flag2.positionTo(to1, from1, 0, d-1);
+				flag2.positionTo(from1, to1, 0, d-1);
 				from1 = new Vector2(air2.rect.x, air2.rect.y);
 				to1 = new Vector2(screenWidth*-1+air2.rect.x+screenWidth-flag1.rect.right, air2.rect.y);
-				air2.positionTo(to1, from1, 0, d-1);
+				air2.positionTo(from1, to1, 0, d-1);
 			}
 			if (TrueAns == 3){
 				from1 = new Vector2(aya3.rect.x, aya3.rect.y);
 				to1 = new Vector2(screenWidth*-1+aya3.rect.x+screenWidth-flag1.rect.right, aya3.rect.y);
-				aya3.positionTo(to1, from1, 0, d-1);
+				aya3.positionTo(from1, to1, 0, d-1);
 				from1 = new Vector2(flag3.rect.x, flag3.rect.y);
 				to1 = new Vector2(screenWidth*-1+flag3.rect.x+screenWidth-flag1.rect.right, flag3.rect.y);
-				flag3.positionTo(to1, from1, 0, d-1);
+				flag3.positionTo(from1, to1, 0, d-1);
 				from1 = new Vector2(air3.rect.x, air3.rect.y);
 				to1 = new Vector2(screenWidth*-1+air3.rect.x+screenWidth-flag1.rect.right, air3.rect.y);
-				air3.positionTo(to1, from1, 0, d-1);
+				air3.positionTo(from1, to1, 0, d-1);
 			}			
 
 			if (TrueAns != 1){
@@ -243,15 +243,15 @@ public class iGUICode_Game3_2_3 : MonoBehaviour {
 				// The wrong groups move right by one full screen width while fading over 0.7 s.
 				from1 = new Vector2(flag1.rect.x, flag1.rect.y);
 				to1 = new Vector2(screenWidth+flag1.rect.x, flag1.rect.y);
-				flag1.positionTo(to1, from1, 0, d/2);
+				flag1.positionTo(from1, to1, 0, d/2);
 
 				from1 = new Vector2(aya1.rect.x, aya1.rect.y);
 				to1 = new Vector2(screenWidth+aya1.rect.x, aya1.rect.y);
-				aya1.positionTo(to1, from1, 0, d/2);
+				aya1.positionTo(from1, to1, 0, d/2);
 				
 				from1 = new Vector2(air1.rect.x, air1.rect.y);
 				to1 = new Vector2(screenWidth+air1.rect.x, air1.rect.y);
-				air1.positionTo(to1, from1, 0, d/2);	
+				air1.positionTo(from1, to1, 0, d/2);	
 			}
 			
 			if (TrueAns != 2){
@@ -261,15 +261,15 @@ public class iGUICode_Game3_2_3 : MonoBehaviour {
 
 				from1 = new Vector2(flag2.rect.x, flag2.rect.y);
 				to1 = new Vector2(screenWidth+flag2.rect.x, flag2.rect.y);
-				flag2.positionTo(to1, from1, 0, d/2);
+				flag2.positionTo(from1, to1, 0, d/2);
 
 				from1 = new Vector2(aya2.rect.x, aya2.rect.y);
 				to1 = new Vector2(screenWidth+aya2.rect.x, aya2.rect.y);
-				aya2.positionTo(to1, from1, 0, d/2);
+				aya2.positionTo(from1, to1, 0, d/2);
 				
 				from1 = new Vector2(air2.rect.x, air2.rect.y);
 				to1 = new Vector2(screenWidth+air2.rect.x, air2.rect.y);
-				air2.positionTo(to1, from1, 0, d/2);
+				air2.positionTo(from1, to1, 0, d/2);
 			}
 			
 			
@@ -280,15 +280,15 @@ public class iGUICode_Game3_2_3 : MonoBehaviour {
 
 				from1 = new Vector2(flag3.rect.x, flag3.rect.y);
 				to1 = new Vector2(screenWidth+flag3.rect.x, flag3.rect.y);
-				flag3.positionTo(to1, from1, 0, d/2);
+				flag3.positionTo(from1, to1, 0, d/2);
 
 				from1 = new Vector2(aya3.rect.x, aya3.rect.y);
 				to1 = new Vector2(screenWidth+aya3.rect.x, aya3.rect.y);
-				aya3.positionTo(to1, from1, 0, d/2);
+				aya3.positionTo(from1, to1, 0, d/2);
 
 				from1 = new Vector2(air3.rect.x, air3.rect.y);
 				to1 = new Vector2(screenWidth+air3.rect.x, air3.rect.y);
-				air3.positionTo(to1, from1, 0, d/2);
+				air3.positionTo(from1, to1, 0, d/2);
 			}
 			
 			
