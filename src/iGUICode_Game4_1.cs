@@ -395,7 +395,7 @@ public class iGUICode_Game4_1 : MonoBehaviour
 
 	public virtual void  image13_Click( iGUIImage caller )
 	{}
-	public virtual void  image17_Click( iGUIImage caller )
+	public virtual void  image7_Click( iGUIImage caller )
 	{
 		Application.LoadLevel("001_Games");
 	}

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // The engine's state is the player's own, one scene at a time: the tests take turns.
@@ -25,6 +27,12 @@ public class Session
 		string all = output.ToString(), printed = all.Substring(seen);
 		seen = all.Length;
 		return printed;
+	}
+
+	// A number that `show NAME` prints, such as x or opacity.
+	public float Shown(string name, string key)
+	{
+		return float.Parse(Regex.Match(Run("show " + name), " " + key + "=(-?[0-9.]+)").Groups[1].Value, CultureInfo.InvariantCulture);
 	}
 
 	public static string Play(string scene, params string[] commands)
