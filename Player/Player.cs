@@ -54,7 +54,12 @@ public class Player
 		switch (words[0])
 		{
 			case "wait":
-				for (int i = (int)Math.Round(double.Parse(rest, CultureInfo.InvariantCulture) / Time.frameLength); i > 0 && !done; i--)
+				if (!double.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds))
+				{
+					output.WriteLine(Usage);
+					break;
+				}
+				for (int i = (int)Math.Round(seconds / Time.frameLength); i > 0 && !done; i--)
 					Frame();
 				break;
 			case "click":
@@ -113,8 +118,8 @@ public class Player
 		var script = holder.AddComponent(type);
 		var fields = type.GetFields(BindingFlags.Instance | BindingFlags.Public).OrderBy(f => f.MetadataToken).ToArray();
 		var gui = fields.Where(f => f.FieldType.IsSubclassOf(typeof(iGUIElement))).ToArray();
-		int count = gui.Count(f => f.FieldType != typeof(iGUIRoot)), columns = (int)Math.Ceiling(Math.Sqrt(count)), cell = 0;
-		int width = Screen.width / Math.Max(columns, 1), height = Screen.height / Math.Max((count + columns - 1) / Math.Max(columns, 1), 1);
+		int count = gui.Count(f => f.FieldType != typeof(iGUIRoot)), columns = Math.Max(1, (int)Math.Ceiling(Math.Sqrt(count)));
+		int width = Screen.width / columns, height = Screen.height / Math.Max(1, (count + columns - 1) / columns), cell = 0;
 		foreach (var field in gui)
 		{
 			iGUIElement element = root;
