@@ -69,8 +69,13 @@ public class Player
 				Release(at.Value);
 				break;
 			case "drag":
+				if (words.Length < 3)
+				{
+					output.WriteLine(Usage);
+					break;
+				}
 				var from = Centre(words[1]);
-				var to = words.Length > 2 ? Centre(words[2]) : null;
+				var to = Centre(words[2]);
 				if (from == null || to == null) break;
 				Press(from.Value);
 				Input.mousePosition = to.Value;
