@@ -171,7 +171,7 @@ public class Player
 	void Frame()
 	{
 		Time.frame++;
-		var behaviours = GameObject.loaded.SelectMany(o => o.components).OfType<MonoBehaviour>().ToArray();
+		var behaviours = GameObject.InScene<MonoBehaviour>().ToArray();
 		foreach (var b in behaviours)
 			if (b.enabled) Call(b, "Update");
 		foreach (var b in behaviours)
@@ -205,19 +205,19 @@ public class Player
 		}
 		catch (TargetInvocationException e)
 		{
-			Report(e.InnerException);
+			Report(e);
 		}
 	}
 
 	void Report(Exception e)
 	{
-		if (e is TargetInvocationException) e = e.InnerException;
+		while (e is TargetInvocationException) e = e.InnerException;
 		output.WriteLine("error in " + scene + ": " + e.GetType().Name + ": " + e.Message + " (" + e.TargetSite?.DeclaringType?.Name + "." + e.TargetSite?.Name + ")");
 	}
 
 	iGUIElement Element(string name)
 	{
-		return GameObject.loaded.SelectMany(o => o.components).OfType<iGUIElement>().FirstOrDefault(e => e.variableName == name || e.gameObject.name == name);
+		return GameObject.InScene<iGUIElement>().FirstOrDefault(e => e.variableName == name || e.gameObject.name == name);
 	}
 
 	// The element's centre as Unity gives the mouse position: counted up from the bottom.

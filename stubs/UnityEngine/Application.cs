@@ -90,7 +90,7 @@ namespace UnityEngine
 
 		public static bool GetKeyDown(KeyCode code)
 		{
-			return code != KeyCode.None && code == key;
+			return code == key;
 		}
 
 		public static bool GetKeyDown(string name)

@@ -1,6 +1,7 @@
 // Stand-in for Unity's engine (UnityEngine), which is not rebuilt here: scene objects.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -14,6 +15,12 @@ namespace UnityEngine
 		{
 			this.name = name;
 			loaded.Add(this);
+		}
+
+		// The components of the loaded scene's objects that are of the type given, in the order they were made.
+		internal static IEnumerable<T> InScene<T>()
+		{
+			return loaded.SelectMany(o => o.components).OfType<T>();
 		}
 
 		public static GameObject Find(string name)

@@ -12,7 +12,7 @@ namespace iGUI
 
 		iGUIElement[] Elements()
 		{
-			return GameObject.loaded.SelectMany(o => o.components).OfType<iGUIElement>().Where(e => e != this).ToArray();
+			return GameObject.InScene<iGUIElement>().Where(e => e != this).ToArray();
 		}
 
 		// The topmost enabled element under the cursor: the one made first, as the newest is declared first.
