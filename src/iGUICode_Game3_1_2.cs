@@ -178,7 +178,7 @@ public class iGUICode_Game3_1_2 : MonoBehaviour
 		
 		// Taps on sets that are not fully opaque are ignored. This includes sets fading out after
 		// a right answer.
-		if(element.opacity != 1) return;
+		if(element.opacity != 1 || fadeout) return;
 		CurrentAya = ii;
 		
 		if(CurrentAya != TrueAns) GameObject.Find("Sound2").audio.Play();
