@@ -153,7 +153,7 @@ public class iGUICode_Game3_1_3 : MonoBehaviour
 		int id = int.Parse(i);
 		// Clicks are ignored until the choice has fully faded in, and again once its fade-out has
 		// started.
-		if (element.opacity != 1f)
+		if (fadeout || element.opacity != 1f)
 		{
 			return;
 		}
