@@ -155,9 +155,9 @@ public class iGUICode_Game3_1_4 : MonoBehaviour
 		name = name.Replace("aya", string.Empty);
 		int num = int.Parse(name);
 		// Cards that are not fully opaque are ignored. This covers the first 0.1 s of fade-in and
-		// the cards already fading out after a correct answer, so a second tap cannot restart the
-		// sequence.
-		if (element.opacity != 1f)
+		// the cards already fading out after a correct answer. Any tap after a correct answer is
+		// also ignored, so a second tap cannot restart the sequence.
+		if (element.opacity != 1f || fadeout)
 		{
 			return;
 		}
