@@ -160,9 +160,9 @@ public class iGUICode_Game3_1_5 : MonoBehaviour
 		text = element.variableName;
 		text = text.Replace("aya", string.Empty);
 		int n = int.Parse(text);
-		// Taps are ignored until the element is fully opaque, which blocks taps during the fade-in
-		// and after the fade-out starts.
-		if (element.opacity != 1)
+		// Taps are ignored until the element is fully opaque, which blocks taps during the fade-in,
+		// and are ignored once fadeout is set.
+		if (element.opacity != 1 || fadeout)
 		{
 			return;
 		}
