@@ -169,7 +169,7 @@ public class iGUICode_Game3_2_3 : MonoBehaviour {
 		n = int.Parse(s);
 		// Taps are ignored unless the picture is fully opaque. This blocks input while the opening
 		// fade-in is still running and after the wrong groups have faded out.
-		if (element.opacity != 1){
+		if (element.opacity != 1 || fadeout){
 			return;
 		}
 		CurrentAya = n;
