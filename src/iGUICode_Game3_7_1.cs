@@ -184,7 +184,7 @@ public class iGUICode_Game3_7_1 : MonoBehaviour
     num = int.Parse(name);
     // Only a fully opaque answer reacts. Once the losing answers start fading, their opacity drops
     // below 1, so further taps on them are ignored.
-    if (element.opacity == 1)
+    if (element.opacity == 1 && !fadeout)
     {
         CurrentAya = num;
         if(CurrentAya != TrueAns)
