@@ -147,7 +147,7 @@ public class iGUICode_Game3_10_1 : MonoBehaviour
 		str = str.Replace("aya", string.Empty);
 		int n = int.Parse(str);
 		// Ignores clicks until the card has fully faded in, and after it starts fading out.
-		if ( element.opacity != 1 )
+		if ( element.opacity != 1 || fadeout )
 		{
 			return;
 		}

@@ -175,7 +175,7 @@ public class iGUICode_Game3_10_2 : MonoBehaviour
 
 		// The opacity check makes taps ignored until the element is fully shown, so pictures still
 		// fading in or fading out after a correct answer cannot be chosen again.
-		if(element.opacity != 1)
+		if(element.opacity != 1 || fadeout)
 			return;
 		CurrentAya = num;
 

@@ -160,7 +160,7 @@ public class iGUICode_Game3_10_3 : MonoBehaviour
 		
 		// Only fully visible planes react, so faded-out losers and planes still fading in ignore
 		// clicks.
-		if(element.opacity == 1)
+		if(element.opacity == 1 && !fadeout)
 		{
 			CurrentAya = AyaAns;
 			if(CurrentAya != TrueAns) GameObject.Find("Sound2").audio.Play();

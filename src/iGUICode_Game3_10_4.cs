@@ -166,7 +166,7 @@ public class iGUICode_Game3_10_4 : MonoBehaviour {
 		
 		// Taps on a plane that is not fully opaque are ignored, so the faded-out planes cannot be
 		// answered once a correct tap has started the exit.
-		if(element.opacity !=1f)
+		if(element.opacity !=1f || fadeout)
 			return;
 
 		CurrentAya = ans;

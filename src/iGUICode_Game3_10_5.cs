@@ -151,7 +151,7 @@ public class iGUICode_Game3_10_5 : UnityEngine.MonoBehaviour {
 		int CA = int.Parse(str);
 		// Taps only count at full opacity. This ignores a card while it is still fading in, and
 		// ignores the wrong cards once they start fading out after a right answer.
-		if ((element.opacity != 1f))
+		if ((element.opacity != 1f) || fadeout)
 			return;
 		CurrentAya = CA;
 		if ((CurrentAya != TrueAns))

@@ -158,9 +158,9 @@ public class iGUICode_Game3_10_6 : MonoBehaviour {
     	y=y.Replace("aya", "");
     	var x=int.Parse (y);
     	
-    	// Only a fully visible card reacts. Once the fade-out after a right answer starts, opacity
-    	// drops below 1 and repeat taps are ignored.
-    	if(element.opacity==1)
+    	// Only a fully visible card reacts. Once the fade-out after a right answer starts, every
+    	// tap is ignored.
+    	if(element.opacity==1&&!fadeout)
     	{
     	CurrentAya=x;
     	

@@ -152,7 +152,7 @@ public class iGUICode_Game3_1_1 : MonoBehaviour {
 		int newaya = int.Parse(text);
 		// Taps on a group that is not fully opaque are ignored. This covers the fade-in and the
 		// fade-out of the wrong groups.
-		if (element.opacity != 1f) {
+		if (element.opacity != 1f || fadeout) {
 			return;
 		}
 		CurrentAya = newaya;

@@ -219,7 +219,7 @@ public virtual void image4_Click(iGUIImage caller) {
 
 		// Taps count only on a figure whose opacity is exactly 1. Figures fading out after a right
 		// answer therefore no longer react, and neither do figures still fading in.
-		if(element.opacity != 1f)return;
+		if(element.opacity != 1f || fadeout)return;
 		CurrentAya = yutype;
 
 		if(CurrentAya != TrueAns){

@@ -141,7 +141,7 @@ public class iGUICode_Game3_1_7 : UnityEngine.MonoBehaviour
 		// Only a fully opaque card reacts. Cards fade in at Start and fade out after a correct
 		// pick, so taps during either fade are ignored, including repeat taps once the round is
 		// won.
-		if (element.opacity != 1f) {
+		if (element.opacity != 1f || fadeout) {
 			return;
 		}
 		CurrentAya = ayanumber;

@@ -160,7 +160,7 @@ public class iGUICode_Game3_2_1 : MonoBehaviour
 		int current = int.Parse(ansName);
 		// Clicks on a verse that is not fully opaque are ignored: during the 0.1 s fade-in, and
 		// after the wrong verses fade out.
-		if (element.opacity != 1)
+		if (element.opacity != 1 || fadeout)
 			return;
 		CurrentAya = current;
 		if (CurrentAya != TrueAns)

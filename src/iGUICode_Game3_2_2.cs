@@ -173,7 +173,7 @@ public class iGUICode_Game3_2_2 : UnityEngine.MonoBehaviour {
 		int num=int.Parse(aya);
 		// Taps on a card that is not fully opaque are ignored, which blocks answers while the
 		// cards fade in and after the losing cards start fading out.
-		if(element.opacity!=1){}
+		if(element.opacity!=1||fadeout){}
 		else
 		{
 			CurrentAya=num;

@@ -135,7 +135,7 @@ public class iGUICode_Game3_2_4 : MonoBehaviour
 		int x = System.Int32.Parse(s);
 		// Taps count only on elements at full opacity. That ignores planes still fading in and
 		// planes already faded out after a correct answer.
-		if (element.opacity == 1)
+		if (element.opacity == 1 && !fadeout)
 		{
 			CurrentAya = x;
 			if (CurrentAya != TrueAns)

@@ -155,7 +155,7 @@ public class iGUICode_Game3_2_5 : MonoBehaviour {
 					int bb = int.Parse(aa);
 					// Only a fully opaque plane takes a click, so a tap during a fade does
 					// nothing.
-					if((element.opacity == 1f))
+					if((element.opacity == 1f) && !fadeout)
 					{
 						CurrentAya = bb;
 						if(!(CurrentAya == TrueAns))

@@ -146,7 +146,7 @@ public class iGUICode_Game3_2_6 : MonoBehaviour
 		int num = int.Parse(text);
 		// A click counts only while the picture is fully opaque. This ignores it during the 0.1 s
 		// fade-in and once the wrong groups have started fading out.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || fadeout)
 		{
 			return;
 		}

@@ -180,7 +180,7 @@ public class iGUICode_Game3_3_1 : MonoBehaviour
 		int y = int.Parse(text);
 		// Clicks count only while the label is at full opacity, so a label still fading in or
 		// already faded out does nothing.
-		if ((float)element.opacity != 1f)
+		if ((float)element.opacity != 1f || fadeout)
 		{
 			return;
 		}

@@ -138,7 +138,7 @@ public class iGUICode_Game3_3_2 : UnityEngine.MonoBehaviour
 		int ans = int.Parse(name);
 		// Only a card at full opacity counts as a pick. Cards faded out after a right answer, or
 		// not yet at 1 after Start's 0.1 second fade-in, ignore clicks.
-		if (!(element.opacity == 1))
+		if (!(element.opacity == 1) || fadeout)
 		{
 			return;
 		}

@@ -175,7 +175,7 @@ public class iGUICode_Game3_3_3 : MonoBehaviour
         // Only a fully opaque element counts as a choice. Once a correct answer starts the wrong
         // planes fading toward 0, taps on them are ignored, but they still throw if their name
         // does not parse.
-        if ((element as iGUIElement).opacity != 1f)
+        if ((element as iGUIElement).opacity != 1f || fadeout)
         {
             return;
         }

@@ -150,7 +150,7 @@ public class iGUICode_Game3_3_4 : UnityEngine.MonoBehaviour
         int curr_ans = int.Parse(chosenAya);
         // Only an element at opacity exactly 1 responds. Pieces faded by a correct pick or still
         // fading in are ignored.
-        if (!(element.opacity == 1f))
+        if (!(element.opacity == 1f) || fadeout)
             return;
         CurrentAya = curr_ans;
         if (CurrentAya != TrueAns)

@@ -160,7 +160,7 @@ public class iGUICode_Game3_3_5 : MonoBehaviour
 		int NextAya = int.Parse(varVariableName);
 
 		//if it is not faded in, so do nothing
-		if (element.opacity != 1) return;
+		if (element.opacity != 1 || fadeout) return;
 
 		CurrentAya = NextAya;
 		

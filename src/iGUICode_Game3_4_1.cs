@@ -115,7 +115,7 @@ public class iGUICode_Game3_4_1 : MonoBehaviour
 		NewAya = int.Parse(TheNumber);
 		// Taps are ignored until the fade-in has brought the element fully opaque, and again once
 		// it starts fading out. This stops taps during the intro or after the answer is chosen.
-		if(element.opacity != 1)
+		if(element.opacity != 1 || fadeout)
 			return;
 		CurrentAya = NewAya;
 		if(CurrentAya != TrueAns)

@@ -169,7 +169,7 @@ public class iGUICode_Game3_4_2 : MonoBehaviour {
         x = element.variableName;
         x = x.Replace("aya", string.Empty);
         int B = int.Parse(x);
-        if (element.opacity == 1)
+        if (element.opacity == 1 && !fadeout)
         {
             CurrentAya = B;
             if (CurrentAya != TrueAns) GameObject.Find("Sound2").audio.Play();

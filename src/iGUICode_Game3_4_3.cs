@@ -143,7 +143,7 @@ public class iGUICode_Game3_4_3 : MonoBehaviour
 		int num = int.Parse(text);
 		// Taps only count on a fully opaque image. The three sets fade in at Start, and the wrong
 		// sets fade to 0 after a right answer, so taps on faded images are ignored.
-		if (!(element.opacity != 1f))
+		if (!(element.opacity != 1f || fadeout))
 		{
 			CurrentAya = num;
 			if (CurrentAya != TrueAns)

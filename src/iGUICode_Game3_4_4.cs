@@ -143,7 +143,7 @@ public class iGUICode_Game3_4_4 : MonoBehaviour {
 		var x = int.Parse(tmp);	
 		// Clicks only count while the verse is fully shown. This blocks clicks during the fades
 		// and after the losing planes have faded out.
-		if(element.opacity == 1){
+		if(element.opacity == 1 && !fadeout){
 			CurrentAya = x;
 			if(CurrentAya != TrueAns) (GameObject.Find("Sound2")).audio.Play();
 			if(CurrentAya == TrueAns){		

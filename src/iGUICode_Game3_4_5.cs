@@ -173,7 +173,7 @@ public class iGUICode_Game3_4_5 : MonoBehaviour
 		int chosen = int.Parse(text);
 		// Only fully opaque rows respond, so taps are ignored while the rows are fading out after
 		// a right answer.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || fadeout)
 		{
 			return;
 		}

@@ -152,7 +152,7 @@ public virtual void imageClicked(iGUIElement element) {
     int Ans = int.Parse(SelectedAya);
     // Clicks count only on fully opaque images, so planes that are fading in or have faded out
     // after a correct pick do nothing.
-    if(element.opacity != 1)
+    if(element.opacity != 1 || fadeout)
         return;
     CurrentAya = Ans;
     // The wrong-answer sound plays and nothing else happens, so the player can try again.

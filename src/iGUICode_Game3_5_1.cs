@@ -137,7 +137,7 @@ public class iGUICode_Game3_5_1 : MonoBehaviour
 		int i = int.Parse(s);
 		// Clicks count only on a fully opaque picture. This ignores the picture while its 0.1 s
 		// fade-in runs and once it has begun fading out.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || fadeout)
 			return;
 		CurrentAya = i;
 		if(CurrentAya != TrueAns)

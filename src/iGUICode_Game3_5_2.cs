@@ -171,7 +171,7 @@ public void  imageClicked (iGUIElement element){
 
 	// Only fully opaque cards react. Cards fading after a correct answer, or before they reach
 	// opacity 1 in Start, ignore taps.
-	if (element.opacity == 1) {
+	if (element.opacity == 1 && !fadeout) {
 
 		CurrentAya = d;
 	

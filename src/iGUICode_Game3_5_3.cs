@@ -201,7 +201,7 @@ public class iGUICode_Game3_5_3 : MonoBehaviour
 		int CurAya = int.Parse(Tmp);
 		// Clicks count only on fully opaque elements. This ignores taps while pictures are fading
 		// in or after they have faded out.
-		if (element.opacity != 1)
+		if (element.opacity != 1 || fadeout)
 		{
 			return;
 		}

@@ -126,7 +126,7 @@ public bool fadein;
 		// makes int.Parse throw.
 		int ClickedAya = int.Parse( s );
 		// Only fully opaque verses react, so clicks on planes that are fading or gone are ignored.
-		if (element.opacity == 1){
+		if (element.opacity == 1 && !fadeout){
 			CurrentAya = ClickedAya;
 
 			if (CurrentAya != TrueAns) {

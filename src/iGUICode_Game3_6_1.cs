@@ -156,7 +156,7 @@ int number = int.Parse(name);
  
 
 // Only fully opaque banners react, so banners that are fading or faded out ignore taps.
-if(element.opacity == 1.0f)
+if(element.opacity == 1.0f && !fadeout)
 {
 
 CurrentAya = number;

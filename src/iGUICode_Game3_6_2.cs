@@ -168,7 +168,7 @@ public class iGUICode_Game3_6_2 : MonoBehaviour
         int ayaNo=int.Parse(element_name);
         // Clicks count only at full opacity. This ignores taps while the rows are still fading in
         // and after a right pick has started fading them out, so one answer cannot fire twice.
-        if(element.opacity != 1f) return;
+        if(element.opacity != 1f || fadeout) return;
         CurrentAya = ayaNo;
         if((CurrentAya != TrueAns))GameObject.Find("Sound2").audio.Play();
         if((CurrentAya == TrueAns))

@@ -184,7 +184,7 @@ public class iGUICode_Game3_6_3 : MonoBehaviour
 		int num = int.Parse(text);
 		// Only fully opaque images respond. This blocks clicks during the 0.1 s fade-in and on
 		// sets already fading out.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || fadeout)
 		{
 			return;
 		}

@@ -150,7 +150,7 @@ public class iGUICode_Game3_6_4 : UnityEngine.MonoBehaviour
 		int pos = int.Parse(s);
 		// Only fully opaque choices react. This ignores taps during the 0.1 s fade-in and on
 		// choices already faded out after a right answer.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || this.fadeout)
 		{
 			return;
 		}

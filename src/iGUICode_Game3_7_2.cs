@@ -164,7 +164,7 @@ public class iGUICode_Game3_7_2 : MonoBehaviour {
 
 		// Only fully opaque choices react. Hidden choices are ignored, and so are those faded out
 		// after a right answer (0.7 fade).
-		if (element.opacity == 1) {
+		if (element.opacity == 1 && !fadeout) {
 			CurrentAya = inumber;
 			if (CurrentAya != TrueAns) {
 				GameObject.Find("Sound2").audio.Play();

@@ -191,7 +191,7 @@ public class iGUICode_Game3_7_3 : MonoBehaviour
 		num = int.Parse(text);
 		// Clicks are ignored unless the element is fully opaque. This blocks input before the
 		// fade-in finishes and on elements already faded out.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || fadeout)
 		{
 			return;
 		}

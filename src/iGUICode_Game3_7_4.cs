@@ -184,7 +184,7 @@ public class iGUICode_Game3_7_4 : MonoBehaviour
         z = element.variableName;
         z = z.Replace("aya", string.Empty);
         int x = int.Parse(z);
-        if ((element.opacity == 1f))
+        if ((element.opacity == 1f) && !this.fadeout)
         {
             this.CurrentAya = x;
             if ((this.CurrentAya != this.TrueAns))

@@ -156,7 +156,7 @@ public class iGUICode_Game3_7_5 : UnityEngine.MonoBehaviour
 		System.Int32 num = System.Int32.Parse(text);
 		// Taps are ignored unless the row is fully opaque. This blocks taps during the 0.1 s
 		// fade-in and after the rows start fading out.
-		if (element.opacity != 1f)
+		if (element.opacity != 1f || this.fadeout)
 		{
 			return;
 		}

@@ -184,7 +184,7 @@ public class iGUICode_Game3_8_1 : MonoBehaviour
 		
 		// Cards fade in over 0.1 s, and clicks are ignored until opacity reaches exactly 1. This
 		// also blocks clicks on cards that are fading out after a correct pick.
-		if(element.opacity != 1)
+		if(element.opacity != 1 || fadeout)
 		{
 			return;
 		}

@@ -166,7 +166,7 @@ void imageClicked (iGUIElement element)
 
 	// A card below full opacity is still fading in from Start or fading out after a right answer,
 	// so taps on it are ignored.
-	if (element.opacity != 1)
+	if (element.opacity != 1 || fadeout)
 	{
 	return;
 	}

@@ -160,7 +160,7 @@ public class iGUICode_Game3_8_3:MonoBehaviour{
 		// Only fully opaque cards react to clicks. Cards still fading in during the first 0.1 s
 		// are ignored, and so are the wrong cards once they start fading out after the correct
 		// pick.
-		if (element.opacity == 1){
+		if (element.opacity == 1 && !fadeout){
 			CurrentAya=x;
 			if (CurrentAya != TrueAns){
 				

@@ -144,7 +144,7 @@ i2=int.Parse(s);
 
 // Clicks count only at full opacity, so labels still fading in and labels of losing planes that
 // are fading out are ignored.
-if (element.opacity!=1) return;
+if (element.opacity!=1||fadeout) return;
 CurrentAya=i2;
 
 

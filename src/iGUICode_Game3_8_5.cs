@@ -146,7 +146,7 @@ public class iGUICode_Game3_8_5 : MonoBehaviour {
         var index = int.Parse(name);
         // Only fully opaque characters respond; this ignores clicks during the fade-in and on
         // characters already fading out after a correct pick.
-        if (element.opacity != 1f) {
+        if (element.opacity != 1f || fadeout) {
             return;
         }
         CurrentAya = index;

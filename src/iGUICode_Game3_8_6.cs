@@ -178,7 +178,7 @@ public class iGUICode_Game3_8_6 : MonoBehaviour
 		int x = int.Parse(n);
 		// Only fully opaque cards react, so taps during the intro fade-in or after the losing
 		// cards fade out are ignored.
-		if (!(element.opacity == 1))
+		if (!(element.opacity == 1) || fadeout)
 		{
 			return;
 		}

@@ -147,7 +147,7 @@ public class iGUICode_Game3_9_1 : MonoBehaviour
         // Only a fully opaque card reacts. Cards that are still fading or have faded out after a
         // correct pick ignore clicks. This check runs after the parse, so a bad name still throws
         // first.
-        if (element.opacity != 1) {
+        if (element.opacity != 1 || this.fadeout) {
             return;
         }
         this.CurrentAya = buff;

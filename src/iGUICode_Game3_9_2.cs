@@ -171,7 +171,7 @@ public class iGUICode_Game3_9_2 : MonoBehaviour
     var num2 = int.Parse(text);
     // Clicks count only on a fully opaque image. This ignores taps before the fade-in ends and on
     // choices already fading out after a right answer.
-    if (element.opacity != 1)
+    if (element.opacity != 1 || fadeout)
     {
       return;
     }

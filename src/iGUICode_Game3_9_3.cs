@@ -152,7 +152,7 @@ public class iGUICode_Game3_9_3 : MonoBehaviour
             // A tap on a picture that is not fully opaque is ignored, so taps during the start
             // fade-in or after the fade-out do nothing; the name is still parsed first, so a name
             // without a number after "aya" throws before this check.
-            if (element.opacity != 1F)
+            if (element.opacity != 1F || fadeout)
             {
                 return;
             }

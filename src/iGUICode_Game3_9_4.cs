@@ -144,7 +144,7 @@ public class iGUICode_Game3_9_4 : MonoBehaviour {
 		num = element.variableName;
 		num = num.Replace("aya", "");
 		int i = int.Parse(num);
-		if (element.opacity != 1) {
+		if (element.opacity != 1 || fadeout) {
 			return;
 		}
 		CurrentAya = i;

@@ -50,7 +50,7 @@ public class Game3
 		Assert.DoesNotContain("Sound1", wrong);
 		Assert.Equal(before, game.Run("show aya1", "show aya2", "show aya3"));
 		Assert.Contains("play Sound1", game.Run("click aya2"));
-		Assert.DoesNotContain("play", game.Run("wait 0.5", "click aya1"));
+		Assert.DoesNotContain("play", game.Run("click aya2", "wait 0.5", "click aya1"));
 		Assert.Contains("scene Game3_1_2", game.Run("wait 1.6"));
 	}
 
